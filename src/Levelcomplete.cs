@@ -117,7 +117,7 @@ public class Levelcomplete : MonoBehaviour {
 		}
 		
 		
-		float tottime = newsmoothfollow.initTime;
+		float tottime = JControlledCar.timeseconds;
 			// Formats seconds as mm:ss, e.g. 95 gives "01:35".
 			int minutes = (int) tottime / 60; 
 			int seconds = (int) tottime % 60;

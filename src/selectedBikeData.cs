@@ -78,9 +78,9 @@ public class selectedBikeData : MonoBehaviour {
 	}
 	
 	void goToOtherLevel(){
-		// The level to load is taken from selectlevel.kklevelname, then the Loading1 scene loads
-		// it.
-		Loading1.levelName = selectlevel.kklevelname;
+		// The level to load is the one chosen on the main menu's level page, then the Loading1
+		// scene loads it.
+		Loading1.levelName = "level" + MenuManager.currentLevel;
 		Application.LoadLevel("Loading1");
 	}
 	public void checkBikesLockStatus(){

@@ -1,8 +1,8 @@
 using UnityEngine;
 
-public class Sounds_Script : MonoBehaviour {
+public class MenuSound : MonoBehaviour {
 
-	public static Sounds_Script myScript;
+	public static MenuSound myScript;
 
 	public GameObject Sound_CarInt, Sound_CarExt, Sound_CarIdle, Sound_CarHit, Sound_PlayArea;
 	public GameObject Sound_LevelComplete, Sound_Start, Sound_PoiceSieren, Sound_Button, Sound_Break, Sound_LComplete;

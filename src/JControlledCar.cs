@@ -5,7 +5,7 @@ using System.Collections;
 /// Drives a four-wheel-collider truck from the static touch flags; front wheels carry the main
 /// torque, rear wheels half of it.
 /// </summary>
-public class player : MonoBehaviour {
+public class JControlledCar : MonoBehaviour {
 
 public WheelCollider frontleft, frontright, rearleft, rearright;
 public float speed;
@@ -29,6 +29,7 @@ public static Quaternion driverrotation;
 public static float timeseconds;
 
 public static int currentlevel;
+public static bool started, carhit, levelcompletes;
 string  levelname;
 
 GUITexture pausebg;
@@ -135,7 +136,7 @@ float currentspeed,slipForwardFriction,slipSidewayFriction,myForwardFriction,myS
 		isbrake = multitouch.deAccelG;
 		
 		
-		 steeringangle = steerworking.wheelAngle;
+		 steeringangle = steering.angle;
 		isreverse = multitouch.gearG;
 		
 		print("isaccc" + isaccelarate);

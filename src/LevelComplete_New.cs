@@ -1,7 +1,7 @@
 using UnityEngine;
 using System;
 
-public class gameWin : MonoBehaviour {
+public class LevelComplete_New : MonoBehaviour {
 
 	public GameObject pagetitle,homebtn,moregamesbtn;
 	public TextMesh targettime,yourtime;
@@ -18,7 +18,7 @@ public class gameWin : MonoBehaviour {
     int timebonus;
     string medalname;
 
-    public static bool levelcomplete;
+    public static bool nextLevel;
     public static int unlocklevel,maxunlocked;
 
     string remaingtim,totalsecstr;
@@ -26,7 +26,7 @@ public class gameWin : MonoBehaviour {
     bool dispscore;
     void Start () 
     {
-        levelcomplete = true;
+        nextLevel = true;
         nextlevel = JControlledCar.currentlevel;
 
         // The level to unlock is one past the level just finished, so finishing level 3 unlocks
@@ -104,7 +104,7 @@ public class gameWin : MonoBehaviour {
             timebonus = 500;
         }
 
-		float totalSeconds = newsmoothfollow.initTime;
+		float totalSeconds = JControlledCar.timeseconds;
 		// The time is shown as mm:ss. For example, 95 seconds shows as "01:35".
 		totalsecstr = string.Format("{0:00}:{1:00}", (int)(totalSeconds / 60), (int)(totalSeconds % 60));
 		remaingtim = (_totalSecs).ToString ();
