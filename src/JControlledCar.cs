@@ -111,6 +111,10 @@ float currentspeed,slipForwardFriction,slipSidewayFriction,myForwardFriction,myS
 	
 	// Lowering the centre of mass by 1.5 units keeps the truck from rolling over in turns.
 	rigidbody.centerOfMass += new Vector3(0.0f, -1.5f, 0.0f);
+	// Statics outlive a scene, so each run of a level starts its state afresh.
+	started = true;
+	carhit = false;
+	timeseconds = 0;
 			
 	}
 	
@@ -125,6 +129,8 @@ float currentspeed,slipForwardFriction,slipSidewayFriction,myForwardFriction,myS
 	
 	void FixedUpdate () {
 		
+		// The level's time; FixedUpdate stops while paused, so a pause does not count.
+		timeseconds += Time.deltaTime;
 		// Compensating for realistic acceleration/ declaration
 		slipForwardFriction = 0.05F;
 		slipSidewayFriction = 0.022F;
@@ -211,6 +217,7 @@ float currentspeed,slipForwardFriction,slipSidewayFriction,myForwardFriction,myS
 		// Loading the completion scene is deferred to here so a hit on an obstacle in the same
 		// step can still mark the level failed.
 		if(levelfail == false && levelcomplete == true) {
+			levelcompletes = true;
 			Application.LoadLevel("levelcomplete");
 		}
 		
@@ -226,6 +233,7 @@ float currentspeed,slipForwardFriction,slipSidewayFriction,myForwardFriction,myS
 				print("Level fail");
 				
                 levelfail = true;
+				carhit = true;
 				Application.LoadLevel("levelfail");
 				print("collie" + col.gameObject );
 			}

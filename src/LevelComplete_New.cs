@@ -43,6 +43,7 @@ public class LevelComplete_New : MonoBehaviour {
         {
             PlayerPrefs.SetInt(gameEnum.LevelsUnlocked, unlocklevel);
         }
+        CheckVehicleLocks();
         anim();
 
 		// The ad is skipped when no ads manager exists in the scene.

@@ -33,9 +33,8 @@ public class Store_RS : MonoBehaviour {
 	/// </summary>
 	public void unlockcarsNlevesFun()
 	{
-		// The level count is saved as the string "10", so it must be read with GetString and
-		// parsed.
-		PlayerPrefs.SetString (gameEnum.LevelsUnlocked, "10");
+		// The level count is saved as an int, as every reader uses GetInt.
+		PlayerPrefs.SetInt (gameEnum.LevelsUnlocked, 10);
 		PlayerPrefs.SetString (gameEnum.Truck2UnLocked, "true");
 		PlayerPrefs.SetString (gameEnum.Truck3UnLocked, "true");
 		PlayerPrefs.SetString (gameEnum.Truck4UnLocked, "true");
