@@ -41,12 +41,19 @@ public static class Scenes
 		return g;
 	}
 
-	/// <summary>A piece of 3D text, the older pages' items.</summary>
-	static GameObject Text(string name, float x, float y)
+	/// <summary>An older page: its camera, its script, and each named field a piece of 3D text.</summary>
+	static T Page<T>(params (string field, float x, float y)[] items) where T : MonoBehaviour, new()
 	{
-		var o = Obj(name, new Vector3(x, y, 10));
-		o.AddComponent<TextMesh>().text = name;
-		return o;
+		MainCamera(Vector3.zero);
+		var script = Obj(typeof(T).Name, Vector3.zero).AddComponent<T>();
+		foreach (var (field, x, y) in items)
+		{
+			var text = Obj(field, new Vector3(x, y, 10));
+			var mesh = text.AddComponent<TextMesh>();
+			mesh.text = field;
+			Set(script, field, typeof(T).GetField(field).FieldType == typeof(TextMesh) ? (object)mesh : text);
+		}
+		return script;
 	}
 
 	static GameObject Box(string name, Vector3 position, Vector3 size, GameObject parent = null)
@@ -164,63 +171,30 @@ public static class Scenes
 
 	static void LevelCompleteNew()
 	{
-		MainCamera(Vector3.zero);
-		var screen = Obj("LevelComplete_New", Vector3.zero).AddComponent<LevelComplete_New>();
-		screen.pagetitle = Text("pagetitle", 0, 3);
-		screen.homebtn = Text("homebtn", -2, -2);
-		screen.moregamesbtn = Text("moregamesbtn", 2, -2);
-		screen.targettime = Text("targettime", 1, 0).GetComponent<TextMesh>();
-		screen.yourtime = Text("yourtime", 1, 1).GetComponent<TextMesh>();
+		Page<LevelComplete_New>(("pagetitle", 0, 3), ("homebtn", -2, -2), ("moregamesbtn", 2, -2), ("targettime", 1, 0), ("yourtime", 1, 1));
 		Ads();
 	}
 
 	static void LevelCompleteOld()
 	{
-		MainCamera(Vector3.zero);
-		var screen = Obj("Levelcomplete", Vector3.zero).AddComponent<Levelcomplete>();
-		screen.pagetitle = Text("pagetitle", 0, 3);
-		screen.homebtn = Text("homebtn", -3, -2);
-		screen.nextbtn = Text("nextbtn", 0, -2);
-		screen.moregamesbtn = Text("moregamesbtn", 3, -2);
-		screen.targettime = Text("targettime", 1, 0).GetComponent<TextMesh>();
-		screen.yourtime = Text("yourtime", 1, 1).GetComponent<TextMesh>();
+		Page<Levelcomplete>(("pagetitle", 0, 3), ("homebtn", -3, -2), ("nextbtn", 0, -2), ("moregamesbtn", 3, -2), ("targettime", 1, 0), ("yourtime", 1, 1));
 		Ads();
 	}
 
 	static void Menu()
 	{
-		MainCamera(Vector3.zero);
-		var menu = Obj("Menu", Vector3.zero).AddComponent<Menu>();
-		menu.pagetitle = Text("pagetitle", 0, 3);
-		menu.playbtn = Text("playbtn", 0, 1.5f);
-		menu.storetn = Text("storetn", 0, 0.5f);
-		menu.settingsbtn = Text("settingsbtn", 0, -0.5f);
-		menu.moregamesbtn = Text("moregamesbtn", 0, -1.5f);
+		Page<Menu>(("pagetitle", 0, 3), ("playbtn", 0, 1.5f), ("storetn", 0, 0.5f), ("settingsbtn", 0, -0.5f), ("moregamesbtn", 0, -1.5f));
 		Ads();
 	}
 
 	static void Settings()
 	{
-		MainCamera(Vector3.zero);
-		var settings = Obj("Settings", Vector3.zero).AddComponent<Settings>();
-		settings.pagetitle = Text("pagetitle", 0, 3);
-		settings.homebtn = Text("homebtn", -3, -2);
-		settings.moregamesbtn = Text("moregamesbtn", 3, -2);
+		var settings = Page<Settings>(("pagetitle", 0, 3), ("homebtn", -3, -2), ("moregamesbtn", 3, -2));
 		settings.soundbtn = Gui("soundbtn", 0.42f, 0.4f, 128, 96).gameObject;
 		Sound(settings.soundbtn);
 	}
 
-	static void Store()
-	{
-		MainCamera(Vector3.zero);
-		var store = Obj("Store_RS", Vector3.zero).AddComponent<Store_RS>();
-		store.pagetitle = Text("pagetitle", 0, 3);
-		store.noads = Text("noads", -3, 1);
-		store.unlockcars = Text("unlockcars", 0, 1);
-		store.unlock2 = Text("unlock2", 3, 1);
-		store.homebtn = Text("homebtn", -3, -2);
-		store.moregamesbtn = Text("moregamesbtn", 3, -2);
-	}
+	static void Store() => Page<Store_RS>(("pagetitle", 0, 3), ("noads", -3, 1), ("unlockcars", 0, 1), ("unlock2", 3, 1), ("homebtn", -3, -2), ("moregamesbtn", 3, -2));
 
 	/// <summary>Five trucks in a row before the garage camera; each lock overlay sits on its truck.</summary>
 	static void Garage()

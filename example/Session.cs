@@ -125,7 +125,7 @@ public class Session
 	{
 		int dot = name.LastIndexOf('.');
 		var type = new[] { typeof(MenuManager).Assembly, typeof(Engine).Assembly, typeof(iTween).Assembly }
-			.Select(a => a.GetType(name.Substring(0, dot))).FirstOrDefault(t => t != null)
+			.SelectMany(a => a.GetTypes()).FirstOrDefault(t => t.Name == name.Substring(0, dot))
 			?? throw new ArgumentException("no class " + name.Substring(0, dot));
 		const BindingFlags flags = BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 		string member = name.Substring(dot + 1);
