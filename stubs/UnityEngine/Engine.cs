@@ -47,12 +47,10 @@ namespace UnityEngine
 			{
 				loading = false;
 			}
-			foreach (var m in Behaviours())
-				if (!m.awoken)
-					m.Wake();
+			Each(Behaviours(), "Awake", m => !m.awoken && (m.awoken = true));
 		}
 
-		static IEnumerable<MonoBehaviour> Behaviours() =>
+		static MonoBehaviour[] Behaviours() =>
 			objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(m => m.enabled).ToArray();
 
 		static void Each(MonoBehaviour[] list, string message, Func<MonoBehaviour, bool> when = null)
@@ -71,7 +69,7 @@ namespace UnityEngine
 		{
 			Time.deltaTime = Time.timeScale / 60f;
 			Time.time += Time.deltaTime;
-			var list = Behaviours().ToArray();
+			var list = Behaviours();
 			Each(list, "Awake", m => !m.awoken && (m.awoken = true));
 			Each(list, "Start", m => !m.started && (m.started = true));
 			if (Time.timeScale != 0)
