@@ -46,7 +46,7 @@ public class Session
 		{
 			switch (words[0])
 			{
-				case "load": Application.LoadLevel(arg); Engine.Frame(); break;
+				case "load": Engine.Load(words[1]); Engine.Frame(); break;
 				case "wait": Engine.Run(Number(arg)); break;
 				case "tap": Touch(words, p => Engine.Tap(p.x, p.y)); break;
 				case "press": Touch(words, p => { fingers.Push(Engine.BeginTouch(p.x, p.y)); Engine.Frame(); }); break;

@@ -42,6 +42,8 @@ namespace UnityEngine
 			{
 				if (scenes.TryGetValue(name, out var build))
 					build();
+				else if (name != "")
+					Log("Level '" + name + "' couldn't be loaded because it has not been added to the build settings.");
 			}
 			finally
 			{
