@@ -22,7 +22,7 @@ public class ArrowPanelAnimation : MonoBehaviour {
 		{
 			if (backward)
 				offset *= -1f;
-			renderer.materials[indexValue].mainTextureOffset = new Vector2 (renderer.material.mainTextureOffset.x, offset);
+			renderer.materials[indexValue].mainTextureOffset = new Vector2 (renderer.materials[indexValue].mainTextureOffset.x, offset);
 			if (offset >= 10f || offset <= -10f)
 				offset = 0f;
 		}
@@ -30,7 +30,7 @@ public class ArrowPanelAnimation : MonoBehaviour {
 		{
 			if (ToLeft)
 				offset *= -1f;
-			renderer.materials[indexValue].mainTextureOffset = new Vector2 (offset, renderer.material.mainTextureOffset.y);
+			renderer.materials[indexValue].mainTextureOffset = new Vector2 (offset, renderer.materials[indexValue].mainTextureOffset.y);
 			if (offset >= 10f || offset <= -10f)
 				offset = 0f;
 		}

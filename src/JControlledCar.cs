@@ -41,6 +41,7 @@ public static int camview = 1;
 public Texture2D camsymbol;
 
 float currentspeed,slipForwardFriction,slipSidewayFriction,myForwardFriction,mySidewayFriction,accel;
+float normaldrag;
 
 	float zval, xval, xdashval, ydashval;
 		float buttonwidth,buttonheight,pageres = 1280f, minscreen = 480f;
@@ -111,6 +112,7 @@ float currentspeed,slipForwardFriction,slipSidewayFriction,myForwardFriction,myS
 	
 	// Lowering the centre of mass by 1.5 units keeps the truck from rolling over in turns.
 	rigidbody.centerOfMass += new Vector3(0.0f, -1.5f, 0.0f);
+	normaldrag = rigidbody.drag;
 	// Statics outlive a scene, so each run of a level starts its state afresh.
 	started = true;
 	carhit = false;
@@ -172,14 +174,16 @@ float currentspeed,slipForwardFriction,slipSidewayFriction,myForwardFriction,myS
 				}
 				else {
 						accel= 0.25f; // ACCELERATION COMPENSATIONS.
-					frontleft.motorTorque = accel;
-						frontright.motorTorque = accel;
+					frontleft.motorTorque = (engtorque / gearratio[currentgear])* accel;
+						frontright.motorTorque = (engtorque / gearratio[currentgear])* accel;
 					rearleft.motorTorque = (engtorque / gearratio[currentgear])* accel/2;
 					rearright.motorTorque = (engtorque / gearratio[currentgear])* accel/2;	
 				}
 		
 			}
 		
+		// The scene's drag comes back once the brake is let go.
+		rigidbody.drag = normaldrag;
 		// BRAKE COMPENSATIONS
 		if (isbrake && accel >= 0){
 					print("deaccl");
@@ -201,8 +205,8 @@ float currentspeed,slipForwardFriction,slipSidewayFriction,myForwardFriction,myS
 				
 		}
 	
-		frontleft.steerAngle = 30 * Input.GetAxis("Horizontal");
-		frontright.steerAngle = 30 * Input.GetAxis("Horizontal");
+		frontleft.steerAngle = 30 * Input.GetAxis("Horizontal") + steeringangle;
+		frontright.steerAngle = 30 * Input.GetAxis("Horizontal") + steeringangle;
 
 		driver = GameObject.Find("Driverpositionnew");
 		drivepos = driver.transform.position;

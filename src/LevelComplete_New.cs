@@ -82,7 +82,7 @@ public class LevelComplete_New : MonoBehaviour {
         print("time" + _totalSecs);
 
         // Under 30 seconds earns gold, 30 to 120 earns silver, and over 120 earns bronze.
-        if (_totalSecs > 30 && _totalSecs < 120)
+        if (_totalSecs >= 30 && _totalSecs <= 120)
         {
             draw2Stars = true;
             levelscore = 200;

@@ -92,9 +92,8 @@ public class Levelcomplete : MonoBehaviour {
 		_totalSecs = Mathf.Abs(JControlledCar.timeseconds);
 		print("time" + _totalSecs);
 		
-		// Exactly 30 or 120 seconds match no branch, leaving the previous levelscore and a zero
-		// time bonus.
-		if (_totalSecs > 30 && _totalSecs < 120)
+		// Under 30 seconds earns gold, 30 to 120 earns silver, and over 120 earns bronze.
+		if (_totalSecs >= 30 && _totalSecs <= 120)
 		{
 			draw2Stars = true;
 				levelscore = 200;

@@ -1732,6 +1732,12 @@ public class MenuManager : MonoBehaviour
     /// </summary>
     void CarPosition()
     {
+        // Lights and panels still queued for the vehicle shown before would come on beside this one.
+        for (int i = 1; i <= 5; i++)
+        {
+            CancelInvoke("SpotLight" + i);
+            CancelInvoke("car_" + i + "_active");
+        }
         if (car == 0)
         {
 
@@ -2291,8 +2297,8 @@ public class MenuManager : MonoBehaviour
                 maxTime = maxTimeArray[currentLevel - 1];
                 DeTweenLevelSelection();
                 // Levels on later pages also send the scroller back to page 0 while the level page
-                // leaves. The static level is not reset, so Update keeps showing the arrows for
-                // the old page.
+                // leaves, and the static level with it, so the arrows match the page.
+                level = 0;
                 iTween.MoveTo(phase1.gameObject, iTween.Hash("x", 0, "time", 1, "delay", 0.2,
                                                                "easetype", iTween.EaseType.easeOutBack));
                 iTween.MoveTo(phase2.gameObject, iTween.Hash("x", 1, "time", 1, "delay", 0.2,
@@ -2317,6 +2323,7 @@ public class MenuManager : MonoBehaviour
             currentLevel = 4;
             maxTime = maxTimeArray[currentLevel - 1];
             DeTweenLevelSelection();
+            level = 0;
             iTween.MoveTo(phase1.gameObject, iTween.Hash("x", 0, "time", 1, "delay", 0.2,
                                                            "easetype", iTween.EaseType.easeOutBack));
             iTween.MoveTo(phase2.gameObject, iTween.Hash("x", 1, "time", 1, "delay", 0.2,
@@ -2343,6 +2350,7 @@ public class MenuManager : MonoBehaviour
                 currentLevel = 5;
                 maxTime = maxTimeArray[currentLevel - 1];
                 DeTweenLevelSelection();
+                level = 0;
                 iTween.MoveTo(phase1.gameObject, iTween.Hash("x", 0, "time", 1, "delay", 0.2,
                                                                "easetype", iTween.EaseType.easeOutBack));
                 iTween.MoveTo(phase2.gameObject, iTween.Hash("x", 1, "time", 1, "delay", 0.2,
@@ -2367,6 +2375,7 @@ public class MenuManager : MonoBehaviour
             currentLevel = 5;
             maxTime = maxTimeArray[currentLevel - 1];
             DeTweenLevelSelection();
+            level = 0;
             iTween.MoveTo(phase1.gameObject, iTween.Hash("x", 0, "time", 1, "delay", 0.2,
                                                            "easetype", iTween.EaseType.easeOutBack));
             iTween.MoveTo(phase2.gameObject, iTween.Hash("x", 1, "time", 1, "delay", 0.2,
@@ -2392,6 +2401,7 @@ public class MenuManager : MonoBehaviour
                 currentLevel = 6;
                 maxTime = maxTimeArray[currentLevel - 1];
                 DeTweenLevelSelection();
+                level = 0;
                 iTween.MoveTo(phase1.gameObject, iTween.Hash("x", 0, "time", 1, "delay", 0.2,
                                                                "easetype", iTween.EaseType.easeOutBack));
                 iTween.MoveTo(phase2.gameObject, iTween.Hash("x", 1, "time", 1, "delay", 0.2,
@@ -2415,6 +2425,7 @@ public class MenuManager : MonoBehaviour
             currentLevel = 6;
             maxTime = maxTimeArray[currentLevel - 1];
             DeTweenLevelSelection();
+            level = 0;
             iTween.MoveTo(phase1.gameObject, iTween.Hash("x", 0, "time", 1, "delay", 0.2,
                                                            "easetype", iTween.EaseType.easeOutBack));
             iTween.MoveTo(phase2.gameObject, iTween.Hash("x", 1, "time", 1, "delay", 0.2,
@@ -2440,6 +2451,7 @@ public class MenuManager : MonoBehaviour
                 currentLevel = 7;
                 maxTime = maxTimeArray[currentLevel - 1];
                 DeTweenLevelSelection();
+                level = 0;
                 iTween.MoveTo(phase1.gameObject, iTween.Hash("x", 0, "time", 1, "delay", 0.2,
                                                                "easetype", iTween.EaseType.easeOutBack));
                 iTween.MoveTo(phase2.gameObject, iTween.Hash("x", 1, "time", 1, "delay", 0.2,
@@ -2463,6 +2475,7 @@ public class MenuManager : MonoBehaviour
             currentLevel = 7;
             maxTime = maxTimeArray[currentLevel - 1];
             DeTweenLevelSelection();
+            level = 0;
             iTween.MoveTo(phase1.gameObject, iTween.Hash("x", 0, "time", 1, "delay", 0.2,
                                                            "easetype", iTween.EaseType.easeOutBack));
             iTween.MoveTo(phase2.gameObject, iTween.Hash("x", 1, "time", 1, "delay", 0.2,
@@ -2488,6 +2501,7 @@ public class MenuManager : MonoBehaviour
                 currentLevel = 8;
                 maxTime = maxTimeArray[currentLevel - 1];
                 DeTweenLevelSelection();
+                level = 0;
                 iTween.MoveTo(phase1.gameObject, iTween.Hash("x", 0, "time", 1, "delay", 0.2,
                                                                "easetype", iTween.EaseType.easeOutBack));
                 iTween.MoveTo(phase2.gameObject, iTween.Hash("x", 1, "time", 1, "delay", 0.2,
@@ -2512,6 +2526,7 @@ public class MenuManager : MonoBehaviour
             currentLevel = 8;
             maxTime = maxTimeArray[currentLevel - 1];
             DeTweenLevelSelection();
+            level = 0;
             iTween.MoveTo(phase1.gameObject, iTween.Hash("x", 0, "time", 1, "delay", 0.2,
                                                            "easetype", iTween.EaseType.easeOutBack));
             iTween.MoveTo(phase2.gameObject, iTween.Hash("x", 1, "time", 1, "delay", 0.2,
@@ -2537,6 +2552,7 @@ public class MenuManager : MonoBehaviour
                 currentLevel = 9;
                 maxTime = maxTimeArray[currentLevel - 1];
                 DeTweenLevelSelection();
+                level = 0;
                 iTween.MoveTo(phase1.gameObject, iTween.Hash("x", 0, "time", 1, "delay", 0.2,
                                                                "easetype", iTween.EaseType.easeOutBack));
                 iTween.MoveTo(phase2.gameObject, iTween.Hash("x", 1, "time", 1, "delay", 0.2,
@@ -2561,6 +2577,7 @@ public class MenuManager : MonoBehaviour
             currentLevel = 9;
             maxTime = maxTimeArray[currentLevel - 1];
             DeTweenLevelSelection();
+            level = 0;
             iTween.MoveTo(phase1.gameObject, iTween.Hash("x", 0, "time", 1, "delay", 0.2,
                                                            "easetype", iTween.EaseType.easeOutBack));
             iTween.MoveTo(phase2.gameObject, iTween.Hash("x", 1, "time", 1, "delay", 0.2,
@@ -2586,6 +2603,7 @@ public class MenuManager : MonoBehaviour
                 currentLevel = 10;
                 maxTime = maxTimeArray[currentLevel - 1];
                 DeTweenLevelSelection();
+                level = 0;
                 iTween.MoveTo(phase1.gameObject, iTween.Hash("x", 0, "time", 1, "delay", 0.2,
                                                                "easetype", iTween.EaseType.easeOutBack));
                 iTween.MoveTo(phase2.gameObject, iTween.Hash("x", 1, "time", 1, "delay", 0.2,
@@ -2610,6 +2628,7 @@ public class MenuManager : MonoBehaviour
             currentLevel = 10;
             maxTime = maxTimeArray[currentLevel - 1];
             DeTweenLevelSelection();
+            level = 0;
             iTween.MoveTo(phase1.gameObject, iTween.Hash("x", 0, "time", 1, "delay", 0.2,
                                                            "easetype", iTween.EaseType.easeOutBack));
             iTween.MoveTo(phase2.gameObject, iTween.Hash("x", 1, "time", 1, "delay", 0.2,

@@ -26,11 +26,10 @@ public class LevelCompleteTests : Play
 	}
 
 	[Fact]
-	public void Medals_follow_the_time_and_exactly_30_or_120_seconds_match_no_branch()
+	public void Medals_follow_the_time_and_30_to_120_seconds_earn_silver()
 	{
 		JControlledCar.currentlevel = 1;
-		// Exactly 30 and 120 s keep the last medal's levelscore and add no time bonus.
-		foreach (var (seconds, added) in new[] { (29.9f, 1000), (30f, 500), (45f, 400), (121f, 200), (120f, 100) })
+		foreach (var (seconds, added) in new[] { (29.9f, 1000), (30f, 400), (45f, 400), (120f, 400), (121f, 200) })
 		{
 			int before = PlayerPrefs.GetInt("Score");
 			JControlledCar.timeseconds = seconds;

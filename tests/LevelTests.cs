@@ -27,7 +27,7 @@ public class LevelTests : Play
 		Rigidbody body = Find("truck").rigidbody;
 		int accel = Press("accel");
 		Engine.Frame();
-		Assert.Equal(0.25f, Wheel("frontleft").motorTorque);
+		Assert.Equal(250f / 4 * 0.25f, Wheel("frontleft").motorTorque);
 		Assert.Equal(250f / 4 * 0.25f / 2, Wheel("rearright").motorTorque);
 		int brake = Press("brake");
 		Engine.Frame();
@@ -38,10 +38,11 @@ public class LevelTests : Play
 		body.velocity = new Vector3(0, 0, 5);
 		Engine.Frame();
 		Assert.Equal(0f, body.velocity.magnitude);
+		Assert.Equal(0f, body.drag);
 		Engine.SetAxis("Horizontal", 0.5f);
 		Engine.Frame();
-		Assert.Equal(15f, Wheel("frontleft").steerAngle);
-		Assert.Equal(15f, Wheel("frontright").steerAngle);
+		Assert.Equal(15f + steering.angle, Wheel("frontleft").steerAngle);
+		Assert.Equal(15f + steering.angle, Wheel("frontright").steerAngle);
 		Tap("gear");
 		Assert.True(multitouch.gearG);
 		Press("accel");
@@ -73,6 +74,8 @@ public class LevelTests : Play
 		Engine.Frame();
 		Near(90, steering.angle);
 		Assert.Contains(Engine.Drawn, d => d.StartsWith("texture steering_wheel (96, 556, 128, 128)") && d.EndsWith("rotated 90 degrees"));
+		Engine.Frame();
+		Near(90, Wheel("frontright").steerAngle);
 		Engine.EndTouch(finger);
 		Engine.Frame();
 		Assert.Equal(0.1f, steering.angle);

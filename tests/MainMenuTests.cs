@@ -101,6 +101,7 @@ public class MainMenuTests : Play
 	[Fact]
 	public void Level_page_arrows_page_through_the_phases_and_hide_at_the_ends()
 	{
+		PlayerPrefs.SetInt("LevelsUnlocked", 7);
 		OpenLevelPage();
 		Assert.False(Find("prev_Lvl_Gui").activeSelf);
 		for (int page = 1; page <= 3; page++)
@@ -116,6 +117,14 @@ public class MainMenuTests : Play
 		Engine.Run(1.5f);
 		Near(0, X("phase3"));
 		Assert.True(Find("next_Lvl_Gui").activeSelf);
+		// A level on a later page sends the scroller back to page 0, and the arrows follow.
+		Tap("level_7_Gui");
+		Engine.Run(4);
+		Tap("home_Truck_Gui");
+		Engine.Run(4);
+		Assert.Equal(0, MenuManager.level);
+		Assert.False(Find("prev_Lvl_Gui").activeSelf);
+		Near(0, X("phase1"));
 		Tap("home_Lvl_Sel_Gui");
 		Engine.Run(3);
 		Assert.Equal(0, MenuManager.level);
@@ -153,6 +162,11 @@ public class MainMenuTests : Play
 		Tap("prev_Truck_Gui");
 		Engine.Run(3);
 		Assert.False(Find("lock_3_Taxi_Gui").activeSelf);
+		Tap("next_Truck_Gui");
+		Tap("prev_Truck_Gui");
+		Engine.Run(2);
+		Assert.False(Find("spotlight3").activeSelf);
+		Assert.False(Find("car_3_features").activeSelf);
 		Engine.Tap(640, 400);
 		Assert.Equal("truck2", MenuManager.selectedbike);
 		Assert.Equal("level1", Loading1.levelName);
